@@ -169,6 +169,14 @@ public class Runbullet : MonoBehaviour {
 		BarrelRotation.IsFireOn = false;		
 		fire = false;	
 	}
+
+	/// <summary>
+	/// The change_gun button: swapgun 0 is the machine gun, 1 the rocket launcher.
+	/// </summary>
+	public void change_gun()
+	{
+		PlayerPrefs.SetInt ("swapgun", 1 - PlayerPrefs.GetInt ("swapgun"));
+	}
 	public	void secondgun()
 	{
 		if (PlayerPrefs.GetInt ("swapgun") == 0)  

@@ -236,6 +236,39 @@ public class PlayTests : Play
 	}
 
 	[Fact]
+	public void change_gun_swaps_to_rockets_and_back ()
+	{
+		run ("splash1 Play", "choosegun1 rocket_2", "choosegun1 Back");
+		enter (1, 1);
+		Assert.Equal ("2", part<Text> ("rockets").text);
+		run ("gun change_gun", "gun fireBullet");
+		Assert.Equal (1, PlayerPrefs.GetInt ("total_Rocket"));
+		Assert.Equal (1, count ("rocket(Clone)"));
+		Assert.True (sound.rocket.isPlaying);
+		run ("gun fireBullet");
+		Assert.Equal (1, PlayerPrefs.GetInt ("total_Rocket"));
+		run ("wait 1", "key F", "wait 1", "key F");
+		Assert.Equal (0, PlayerPrefs.GetInt ("total_Rocket"));
+		Assert.Equal ("0", part<Text> ("rockets").text);
+		run ("gun pointerdown", "gun pointerup");
+		Assert.Equal (0, count ("bullet(Clone)"));
+		run ("gun change_gun", "gun pointerdown");
+		Assert.Equal (1, count ("bullet(Clone)"));
+	}
+
+	[Fact]
+	public void the_rocket_locks_on_a_zombie_in_its_sights ()
+	{
+		enter (1, 1);
+		run ("gun change_gun");
+		Runbullet.locked1 = false;
+		GameObject girl = spawn ("Female_zombie_walk", 0.5f, 50);
+		frames (2);
+		Assert.True (Runbullet.locked1);
+		Assert.Same (girl.transform.children [0].gameObject, Runbullet.target);
+	}
+
+	[Fact]
 	public void winning_a_level_shows_the_score_and_next_starts_the_following ()
 	{
 		enter (1, 1);
