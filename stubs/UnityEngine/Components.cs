@@ -174,7 +174,7 @@ namespace UnityEngine
 
 	public enum TouchPhase
 	{
-		Began, Moved, Stationary, Ended, Canceled
+		Moved, Stationary
 	}
 
 	public struct Touch
