@@ -86,6 +86,7 @@ public static class Host
 	// collider is on.
 	static void hit (string name, int n, string prefab)
 	{
+		UnityEngine.Object copied = Resources.Load (prefab);
 		for (int i = 0; i < n; i++) {
 			GameObject target = null;
 			foreach (GameObject go in Engine.objects) {
@@ -95,11 +96,11 @@ public static class Host
 					break;
 				}
 			}
-			if (!target || !Resources.Load (prefab)) {
+			if (!target || !copied) {
 				Console.WriteLine ("nothing to hit with " + prefab + " at " + name);
 				return;
 			}
-			Engine.collide (target, (GameObject)UnityEngine.Object.Instantiate (Resources.Load (prefab), target.transform.position, Quaternion.identity));
+			Engine.collide (target, (GameObject)UnityEngine.Object.Instantiate (copied, target.transform.position, Quaternion.identity));
 		}
 	}
 
