@@ -109,7 +109,7 @@ public class Runbullet : MonoBehaviour {
 
 			GameObject TT1=  Instantiate(Resources.Load("smokeOnce 2"), muzz_position.transform.position, muzz_position.transform.rotation ) as GameObject;
 			Destroy( TT1, 0.5f );
-			Rigidbody instantiatedProjectile = Instantiate (projectile, transform.position, transform.rotation) as Rigidbody;
+			instantiatedProjectile = Instantiate (projectile, transform.position, transform.rotation) as Rigidbody;
 			instantiatedProjectile.velocity = direction;
 			instantiatedProjectile.GetComponent<Rigidbody>().AddForce(-transform.right*1f);
 			// This overwrites the earlier velocity, so the bullet travels along local forward at
@@ -128,7 +128,7 @@ public class Runbullet : MonoBehaviour {
 		GameObject goo=GameObject.Find ("foresound");
 		ForSound Script =goo.GetComponent<ForSound>();
 		Script.rocket_fire_bt();
-		Rigidbody instantiatedProjectile = Instantiate (projectile1, rok.transform.position,Quaternion.identity) as Rigidbody;
+		instantiatedProjectile = Instantiate (projectile1, rok.transform.position,Quaternion.identity) as Rigidbody;
 		instantiatedProjectile.velocity = direction;
 		instantiatedProjectile.GetComponent<Rigidbody>().AddForce(-transform.right*2f);
 		instantiatedProjectile.velocity = transform.TransformDirection(new Vector3 (0, 0, 100));

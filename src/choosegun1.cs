@@ -101,6 +101,9 @@ public class choosegun1 : MonoBehaviour {
 		equipment.SetActive (false);
 		medicalkit.SetActive (false);
 		airstrike.SetActive(true);
+		rocket_pur.SetActive(false);
+		gun.enabled = false;
+		launcher.enabled = false;
 	
 	}
 	public void WeaponClick(){

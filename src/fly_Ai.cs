@@ -55,6 +55,7 @@ public class fly_Ai : MonoBehaviour {
 			if (killed <= 0) 
 			{
 			enemy.GetComponent<fly_Ai> ().enabled = false;
+			GetComponent <CapsuleCollider>().enabled = false;
 			enemy.GetComponent<Animation> ().Play ("Death_4");	
 			GameObject soundObj = GameObject.Find ("foresound");
 			ForSound script = soundObj.GetComponent<ForSound> ();

@@ -51,6 +51,7 @@ public class fly_ai_map1 : MonoBehaviour {
 			if (killed <= 0) 
 			{
 				enemy.GetComponent<fly_ai_map1> ().enabled = false;
+				GetComponent <CapsuleCollider>().enabled = false;
 				enemy.GetComponent<Animation> ().Play ("Death_4");	
 				GameObject soundObj = GameObject.Find ("foresound");
 				ForSound script = soundObj.GetComponent<ForSound> ();

@@ -23,8 +23,6 @@ public class rotateobject : MonoBehaviour {
 	void Update()
 	{
 		
-		e=Event.current;
-		e1 = Event.current;
 	
 		// Rect y is measured from screen top here, so Screen.height - h places this box at the
 		// bottom; 1920x1080 gives a 38.4x21.6 corner.
@@ -111,5 +109,8 @@ public class rotateobject : MonoBehaviour {
 	
 	void OnGUI()
     {
+		// Event.current is only set during OnGUI; Update reads the last event kept here.
+		e=Event.current;
+		e1 = Event.current;
     }
 }

@@ -101,6 +101,7 @@ public class MenuTests : Play
 		Assert.True (part<Button> ("EquipBT").interactable);
 		run ("choosegun1 AirstrikeClick");
 		Assert.NotNull (GameObject.Find ("airstrike"));
+		Assert.Null (GameObject.Find ("rocket_pur"));
 		run ("choosegun1 WeaponClick");
 		Assert.Null (GameObject.Find ("airstrike"));
 		Assert.True (part<RawImage> ("gun").enabled);
@@ -108,6 +109,8 @@ public class MenuTests : Play
 		run ("choosegun1 LauncherClick");
 		Assert.True (part<RawImage> ("launcher").enabled);
 		Assert.False (part<RawImage> ("gun").enabled);
+		run ("choosegun1 AirstrikeClick");
+		Assert.False (part<RawImage> ("launcher").enabled);
 		run ("choosegun1 EquipmentClick");
 		Assert.NotNull (GameObject.Find ("equipment"));
 		Assert.False (part<Button> ("EquipBT").interactable);

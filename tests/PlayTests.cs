@@ -167,7 +167,8 @@ public class PlayTests : Play
 		run ("hit " + prefab + "(Clone) " + (hits - 1));
 		run ("wait " + delay, "wait 0.1");
 		Assert.Equal (0, LevelScript.CurrentKill);
-		run ("hit " + prefab + "(Clone) 1");
+		// A second bullet in the same volley finds the dead enemy's collider off.
+		run ("hit " + prefab + "(Clone) 2");
 		Assert.True (((AudioSource)typeof (ForSound).GetField (death).GetValue (sound)).isPlaying);
 		if (delay > 0) {
 			Assert.Equal (0, LevelScript.CurrentKill);
@@ -266,6 +267,11 @@ public class PlayTests : Play
 		frames (2);
 		Assert.True (Runbullet.locked1);
 		Assert.Same (girl.transform.children [0].gameObject, Runbullet.target);
+		// tar moves the rocket just fired toward the lock.
+		run ("gun fireBullet", "gun tar");
+		Transform gun = GameObject.Find ("gun").transform;
+		Vector3 toward = Vector3.MoveTowards (gun.position, Runbullet.target.transform.position, 80f / 30);
+		Assert.Equal (0f, Vector3.Distance (toward, GameObject.Find ("rocket(Clone)").transform.position), 3);
 	}
 
 	[Fact]

@@ -216,9 +216,10 @@ namespace UnityEngine
 		}
 	}
 
+	// Only set while OnGUI runs, as in Unity; null elsewhere.
 	public class Event
 	{
-		public static Event current { get; private set; } = new Event ();
+		public static Event current { get; internal set; }
 		public Vector2 mousePosition;
 	}
 }
