@@ -6,21 +6,21 @@ using UnityEngine;
 /// </summary>
 public class fatrespawn : MonoBehaviour {
 	public GameObject fat;
-	Vector3 abc;
+	Vector3 start_position;
 	// Use this for initialization
 	public void Start () 
 	{
 		// The start position is captured once in Start, so the spawner must not be moved before
 		// Start runs.
-		abc = transform.position;
+		start_position = transform.position;
 	}
 	// Update is called once per frame
 	void Update () 
 	{	
 			if (!fat.activeInHierarchy) 
 			{
-				transform.position = abc;
-				fat.transform.position = abc;
+				transform.position = start_position;
+				fat.transform.position = start_position;
 			}
 
 	}

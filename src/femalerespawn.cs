@@ -5,12 +5,12 @@ using UnityEngine;
 /// </summary>
 public class femalerespawn : MonoBehaviour {
 	public GameObject female;
-	Vector3 abc;
+	Vector3 start_position;
 	// Use this for initialization
 	void Start () 
 	{
 		// The start point is captured once, when Start runs.
-		abc = transform.position;
+		start_position = transform.position;
 	}
 	
 	// Update is called once per frame
@@ -19,8 +19,8 @@ public class femalerespawn : MonoBehaviour {
 		if (!female.activeInHierarchy) 
 		{
 			
-			transform.position = abc;
-			female.transform.position = abc;
+			transform.position = start_position;
+			female.transform.position = start_position;
 		}
 	}
 

@@ -6,13 +6,13 @@ using UnityEngine;
 public class manrespawn : MonoBehaviour
 {
 	public GameObject man;
-	Vector3 abc;
+	Vector3 start_position;
 	
 	// Use this for initialization
 	void Start ()
 	{
 		// The start point is taken once, when Start runs.
-		abc = transform.position;
+		start_position = transform.position;
 	}
 	
 	// Update is called once per frame
@@ -20,8 +20,8 @@ public class manrespawn : MonoBehaviour
 	{	
 		if (!man.activeInHierarchy) 
 		{
-			transform.position = abc;
-			man.transform.position = abc;
+			transform.position = start_position;
+			man.transform.position = start_position;
 		}
 	}
 	
