@@ -87,9 +87,9 @@ public class LevelScript : MonoBehaviour {
 
             if (PlayerPrefs.GetInt("check_music") == 1)
             {
-                GameObject mulobj1 = GameObject.Find("foresound");
-                ForSound mulScript1 = mulobj1.GetComponent<ForSound>();
-                mulScript1.playarea_Sound_off();
+                GameObject soundObj = GameObject.Find("foresound");
+                ForSound script = soundObj.GetComponent<ForSound>();
+                script.playarea_Sound_off();
             }
 
 			StartCoroutine ("HighscoreTimer");
@@ -588,9 +588,9 @@ public class LevelScript : MonoBehaviour {
             PlayerPrefs.SetInt("calsatro", 100);
             if (PlayerPrefs.GetInt("check_music") == 1)
             {
-                GameObject mulobj1 = GameObject.Find("foresound");
-                ForSound mulScript1 = mulobj1.GetComponent<ForSound>();
-                mulScript1.playarea_Sound_off();
+                GameObject soundObj = GameObject.Find("foresound");
+                ForSound script = soundObj.GetComponent<ForSound>();
+                script.playarea_Sound_off();
             }
         }
     }

@@ -101,9 +101,9 @@ public class Runbullet : MonoBehaviour {
 		// animation plays either way.
 		if (LevelScript.stop_fire) 
 		{
-			GameObject goo=GameObject.Find ("foresound");
-			ForSound Script =goo.GetComponent<ForSound>();
-			Script.macinGun_bt();
+			GameObject soundObj=GameObject.Find ("foresound");
+			ForSound script =soundObj.GetComponent<ForSound>();
+			script.macinGun_bt();
 			GameObject TT=  Instantiate(Resources.Load("mazzal"), muzz_position.transform.position, muzz_position.transform.rotation ) as GameObject;
 			Destroy( TT, 0.5f );
 
@@ -125,9 +125,9 @@ public class Runbullet : MonoBehaviour {
 	IEnumerator  goRealBulet2()
 	{
 
-		GameObject goo=GameObject.Find ("foresound");
-		ForSound Script =goo.GetComponent<ForSound>();
-		Script.rocket_fire_bt();
+		GameObject soundObj=GameObject.Find ("foresound");
+		ForSound script =soundObj.GetComponent<ForSound>();
+		script.rocket_fire_bt();
 		instantiatedProjectile = Instantiate (projectile1, rok.transform.position,Quaternion.identity) as Rigidbody;
 		instantiatedProjectile.velocity = direction;
 		instantiatedProjectile.GetComponent<Rigidbody>().AddForce(-transform.right*2f);

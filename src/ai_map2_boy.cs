@@ -61,9 +61,9 @@ public class ai_map2_boy : MonoBehaviour {
 				enemy.GetComponent<ai_map2_boy>().enabled=false;
 				GetComponent <CapsuleCollider>().enabled=false;
 				enemy.GetComponent<Animation>().Play("Death");
-				GameObject goo=GameObject.Find ("foresound");
-				ForSound Script =goo.GetComponent<ForSound>();
-				Script.boy_death_sound();
+				GameObject soundObj=GameObject.Find ("foresound");
+				ForSound script =soundObj.GetComponent<ForSound>();
+				script.boy_death_sound();
 				StartCoroutine ("destroydelay");
 				
 			}

@@ -37,9 +37,9 @@ public class boy_health_map2 : MonoBehaviour {
 				enmy.GetComponent<Ai_map2>().enabled = false;
 				GetComponent <MeshCollider>().enabled=false;
 				manzombie.GetComponent<Animation>().Play ("Death");
-				GameObject goo=GameObject.Find ("foresound");
-				ForSound Script =goo.GetComponent<ForSound>();
-				Script.boy_death_sound();
+				GameObject soundObj=GameObject.Find ("foresound");
+				ForSound script =soundObj.GetComponent<ForSound>();
+				script.boy_death_sound();
 				StartCoroutine ("destroydelay");
 			}
 		}
