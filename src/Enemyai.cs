@@ -45,8 +45,8 @@ public class Enemyai : MonoBehaviour {
 	IEnumerator low_blood()
 	{
 		yield return new WaitForSeconds(2f);
-		GameObject PB = GameObject.Find ("Main Camera");
-		Play_Area B = PB.GetComponent <Play_Area>();
-		B.Player_blood ();
+		GameObject mainCamera = GameObject.Find ("Main Camera");
+		Play_Area playArea = mainCamera.GetComponent <Play_Area>();
+		playArea.Player_blood ();
 	}
 }

@@ -82,9 +82,9 @@ public class ai_map2_boy : MonoBehaviour {
 	IEnumerator low_blood()
 	{
 		yield return new WaitForSeconds(2f);
-		GameObject PB = GameObject.Find ("Main Camera");
-		Play_Area B = PB.GetComponent <Play_Area>();
-		B.Player_blood ();
+		GameObject mainCamera = GameObject.Find ("Main Camera");
+		Play_Area playArea = mainCamera.GetComponent <Play_Area>();
+		playArea.Player_blood ();
 	}
 
 }

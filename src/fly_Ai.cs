@@ -84,9 +84,9 @@ public class fly_Ai : MonoBehaviour {
 	{
 		
 		yield return new WaitForSeconds (2);
-		GameObject PB = GameObject.Find ("Main Camera");
-		Play_Area B = PB.GetComponent<Play_Area>();
-		B.Player_blood();
+		GameObject mainCamera = GameObject.Find ("Main Camera");
+		Play_Area playArea = mainCamera.GetComponent<Play_Area>();
+		playArea.Player_blood();
 
 	
 	}

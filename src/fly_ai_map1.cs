@@ -75,9 +75,9 @@ public class fly_ai_map1 : MonoBehaviour {
 		
 		yield return new WaitForSeconds (2);
 		// Needs an object named "Main Camera" with Play_Area in the scene.
-		GameObject PB = GameObject.Find ("Main Camera");
-		Play_Area B = PB.GetComponent<Play_Area>();
-		B.Player_blood();
+		GameObject mainCamera = GameObject.Find ("Main Camera");
+		Play_Area playArea = mainCamera.GetComponent<Play_Area>();
+		playArea.Player_blood();
 
 	}
 }
