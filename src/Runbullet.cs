@@ -38,8 +38,7 @@ public class Runbullet : MonoBehaviour {
 
 	public void Start()
 	{
-		// A stored frequency of zero makes the gun fire every frame, since 1/0 gives infinity and
-		// Time.time beats it... no, gives a shot interval of infinity, so the gun never fires.
+		// A stored frequency of zero gives a shot interval of infinity, so the gun never fires.
 		frequency=PlayerPrefs.GetFloat("set_frequence");
 	}
 	void Update()
@@ -87,9 +86,9 @@ public class Runbullet : MonoBehaviour {
 			// is spent before launch.
 			if (FireTime == 0 && PlayerPrefs.GetInt ("total_Rocket") > 0) 
 			{
-				int ee = PlayerPrefs.GetInt ("total_Rocket");
-				ee--;
-				PlayerPrefs.SetInt ("total_Rocket", ee);
+				int rockets = PlayerPrefs.GetInt ("total_Rocket");
+				rockets--;
+				PlayerPrefs.SetInt ("total_Rocket", rockets);
 				StartCoroutine ("goRealBulet2");
 			}
 		}
@@ -104,11 +103,11 @@ public class Runbullet : MonoBehaviour {
 			GameObject soundObj=GameObject.Find ("foresound");
 			ForSound script =soundObj.GetComponent<ForSound>();
 			script.macinGun_bt();
-			GameObject TT=  Instantiate(Resources.Load("mazzal"), muzz_position.transform.position, muzz_position.transform.rotation ) as GameObject;
-			Destroy( TT, 0.5f );
+			GameObject flash=  Instantiate(Resources.Load("mazzal"), muzz_position.transform.position, muzz_position.transform.rotation ) as GameObject;
+			Destroy( flash, 0.5f );
 
-			GameObject TT1=  Instantiate(Resources.Load("smokeOnce 2"), muzz_position.transform.position, muzz_position.transform.rotation ) as GameObject;
-			Destroy( TT1, 0.5f );
+			GameObject smoke=  Instantiate(Resources.Load("smokeOnce 2"), muzz_position.transform.position, muzz_position.transform.rotation ) as GameObject;
+			Destroy( smoke, 0.5f );
 			instantiatedProjectile = Instantiate (projectile, transform.position, transform.rotation) as Rigidbody;
 			instantiatedProjectile.velocity = direction;
 			instantiatedProjectile.GetComponent<Rigidbody>().AddForce(-transform.right*1f);
