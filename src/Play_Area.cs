@@ -51,9 +51,9 @@ public class Play_Area : MonoBehaviour
 	}
 	public void Player_blood()
 	{
-		GameObject g1 = GameObject.Find ("Slider");
+		GameObject slider = GameObject.Find ("Slider");
 		// Each hit takes 0.0005 off the health slider, so a full bar of 1 lasts 2000 hits.
-		g1.GetComponent<Slider> ().value-=0.0005f;
+		slider.GetComponent<Slider> ().value-=0.0005f;
 
 		GameObject Dam = GameObject.Find ("Damage");
 		waitdelay--;
@@ -116,34 +116,34 @@ public class Play_Area : MonoBehaviour
 	}
 	public void air_strike_explosion()
 	{
-		int ee=PlayerPrefs.GetInt("total_Air_Strike");
+		int air_strikes=PlayerPrefs.GetInt("total_Air_Strike");
 		// Nothing happens with zero strikes left, so the stored count never goes below zero.
-		if(ee>0)
+		if(air_strikes>0)
 		{
-			ee--;
-			PlayerPrefs.SetInt("total_Air_Strike",ee);
+			air_strikes--;
+			PlayerPrefs.SetInt("total_Air_Strike",air_strikes);
 			// Three fixed blast points for the first map; map2_air_strike uses its own.
 			Vector3 pos7=new Vector3(-3.2f,-32.0f,-96f);
 			Vector3 pos8=new Vector3(-20.0f,-32.0f,-105f);
 			Vector3 pos9=new Vector3(14.0f,-32.0f,-104f);
-			GameObject	 missile = Instantiate(Resources.Load("barrelexplo"),pos7,Quaternion.identity) as GameObject;
-			GameObject	 missile1 = Instantiate(Resources.Load("barrelexplo"),pos8,Quaternion.identity) as GameObject;
-			GameObject	 missile2 = Instantiate(Resources.Load("barrelexplo"),pos9,Quaternion.identity) as GameObject;
+			Instantiate(Resources.Load("barrelexplo"),pos7,Quaternion.identity);
+			Instantiate(Resources.Load("barrelexplo"),pos8,Quaternion.identity);
+			Instantiate(Resources.Load("barrelexplo"),pos9,Quaternion.identity);
 		}
 	}
 	public void map2_air_strike()
 	{
-		int ee=PlayerPrefs.GetInt("total_Air_Strike");
-		if(ee>0)
+		int air_strikes=PlayerPrefs.GetInt("total_Air_Strike");
+		if(air_strikes>0)
 		{
-			ee--;
-			PlayerPrefs.SetInt("total_Air_Strike",ee);
+			air_strikes--;
+			PlayerPrefs.SetInt("total_Air_Strike",air_strikes);
 			Vector3 pos7=new Vector3(12.6f,-5f,4f);
 			Vector3 pos8=new Vector3(8f,-5f,3f);
 			Vector3 pos9=new Vector3(8f,-5f,-0.4f);
-			GameObject	 missile = Instantiate(Resources.Load("barrelexplo"),pos7,Quaternion.identity) as GameObject;
-			GameObject	 missile1 = Instantiate(Resources.Load("barrelexplo"),pos8,Quaternion.identity) as GameObject;
-			GameObject	 missile2 = Instantiate(Resources.Load("barrelexplo"),pos9,Quaternion.identity) as GameObject;
+			Instantiate(Resources.Load("barrelexplo"),pos7,Quaternion.identity);
+			Instantiate(Resources.Load("barrelexplo"),pos8,Quaternion.identity);
+			Instantiate(Resources.Load("barrelexplo"),pos9,Quaternion.identity);
 		}
 
 	}
@@ -151,14 +151,14 @@ public class Play_Area : MonoBehaviour
 	public void give_health()
 	{
 		button_sound();
-		int ee=PlayerPrefs.GetInt("total_Medical_life");
+		int lives=PlayerPrefs.GetInt("total_Medical_life");
 		// A medical pickup refills the slider to its full value of 1 and costs one stored life.
-		if(ee>0)
+		if(lives>0)
 		{
-			ee--;
-			PlayerPrefs.SetInt("total_Medical_life",ee);
-			GameObject g1 = GameObject.Find ("Slider");
-			g1.GetComponent<Slider> ().value=1;
+			lives--;
+			PlayerPrefs.SetInt("total_Medical_life",lives);
+			GameObject slider = GameObject.Find ("Slider");
+			slider.GetComponent<Slider> ().value=1;
 		}
 	}
 	public void check_music()
