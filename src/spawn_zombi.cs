@@ -1232,17 +1232,17 @@ public class spawn_zombi : MonoBehaviour
                 Vector3 CurrentPos = new Vector3(Random.Range(18f, -18f), -34.62f, Random.Range(33f, -33f));
                 // Resources.Load is called on every spawn. The prefab must sit under a Resources
                 // folder with exactly this name, or Instantiate gets nothing to clone.
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("fat_man"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("fat_man"), CurrentPos, Quaternion.identity);
             }
             else if (R1 == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(-65f, -100f), -34.62f, Random.Range(-78f, -40f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("fat_man"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("fat_man"), CurrentPos, Quaternion.identity);
             }
             else
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(60f, 100f), -34.62f, Random.Range(-78f, -40f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("fat_man"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("fat_man"), CurrentPos, Quaternion.identity);
             }
 
 
@@ -1275,17 +1275,17 @@ public class spawn_zombi : MonoBehaviour
             if (R1 == 1)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(18f, -18f), -34.62f, Random.Range(33f, -33f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("boy_zombie_walk"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("boy_zombie_walk"), CurrentPos, Quaternion.identity);
             }
             else if (R1 == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(-65f, -100f), -34.62f, Random.Range(-78f, -40f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("boy_zombie_walk"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("boy_zombie_walk"), CurrentPos, Quaternion.identity);
             }
             else
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(60f, 100f), -34.62f, Random.Range(-78f, -40f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("boy_zombie_walk"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("boy_zombie_walk"), CurrentPos, Quaternion.identity);
             }
 
 
@@ -1315,17 +1315,17 @@ public class spawn_zombi : MonoBehaviour
             if (R1 == 1)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(18f, -18f), -34.62f, Random.Range(33f, -33f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("Female_zombie_walk"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("Female_zombie_walk"), CurrentPos, Quaternion.identity);
             }
             else if (R1 == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(-65f, -100f), -34.62f, Random.Range(-78f, -40f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("Female_zombie_walk"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("Female_zombie_walk"), CurrentPos, Quaternion.identity);
             }
             else
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(60f, 100f), -34.62f, Random.Range(-78f, -40f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("Female_zombie_walk"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("Female_zombie_walk"), CurrentPos, Quaternion.identity);
             }
 
 
@@ -1358,22 +1358,22 @@ public class spawn_zombi : MonoBehaviour
                 // area here also means changing it in the boy and fat spawners, which repeat the
                 // same coordinates.
                 Vector3 CurrentPos = new Vector3(Random.Range(3f, 6f), -5.2f, Random.Range(-5f, -9f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("map_2_girl"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("map_2_girl"), CurrentPos, Quaternion.identity);
             }
             else if (R1 == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(2f, -1f), -5.2f, Random.Range(3.5f, 7));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("map_2_girl"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("map_2_girl"), CurrentPos, Quaternion.identity);
             }
             else if (R1 == 3)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(15f, 17f), -5.2f, Random.Range(5, 6.2f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("map_2_girl"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("map_2_girl"), CurrentPos, Quaternion.identity);
             }
             else
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(16f, 20f), -5.2f, Random.Range(11f, 15f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("map_2_girl"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("map_2_girl"), CurrentPos, Quaternion.identity);
             }
 
 
@@ -1404,22 +1404,22 @@ public class spawn_zombi : MonoBehaviour
             if (R1 == 1)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(3f, 6f), -5.2f, Random.Range(-5f, -9f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("map2_boy"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("map2_boy"), CurrentPos, Quaternion.identity);
             }
             else if (R1 == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(2f, -1f), -5.2f, Random.Range(3.5f, 7));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("map2_boy"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("map2_boy"), CurrentPos, Quaternion.identity);
             }
             else if (R1 == 3)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(15f, 17f), -5.2f, Random.Range(5, 6.2f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("map2_boy"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("map2_boy"), CurrentPos, Quaternion.identity);
             }
             else
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(16f, 20f), -5.2f, Random.Range(11f, 15f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("map2_boy"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("map2_boy"), CurrentPos, Quaternion.identity);
             }
 
 
@@ -1450,22 +1450,22 @@ public class spawn_zombi : MonoBehaviour
             if (R1 == 1)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(3f, 6f), -5.2f, Random.Range(-5f, -9f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("map2_fat"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("map2_fat"), CurrentPos, Quaternion.identity);
             }
             else if (R1 == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(2f, -1f), -5.2f, Random.Range(3.5f, 7));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("map2_fat"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("map2_fat"), CurrentPos, Quaternion.identity);
             }
             else if (R1 == 3)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(15f, 17f), -5.2f, Random.Range(5, 6.2f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("map2_fat"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("map2_fat"), CurrentPos, Quaternion.identity);
             }
             else
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(16f, 20f), -5.2f, Random.Range(11f, 15f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("map2_fat"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("map2_fat"), CurrentPos, Quaternion.identity);
             }
 
 
@@ -1496,7 +1496,7 @@ public class spawn_zombi : MonoBehaviour
             {
 
                 Vector3 CurrentPos = new Vector3(-18, -4f, 23);
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("boss"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("boss"), CurrentPos, Quaternion.identity);
                 // Stopping by name ends this loop at its next yield, so exactly one boss is
                 // spawned per start. A second StartCoroutine("Boss") without a restart of the
                 // level would spawn another.
@@ -1527,22 +1527,22 @@ public class spawn_zombi : MonoBehaviour
                 // Map 2 flyers spawn at height 1 in four areas of their own, separate from the
                 // ground spawn areas.
                 Vector3 CurrentPos = new Vector3(Random.Range(-6f, -8f), 1f, Random.Range(15f, 19f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("fly_zombi"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("fly_zombi"), CurrentPos, Quaternion.identity);
             }
             else if (R1 == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(24f, 26f), 1f, Random.Range(25f, 28f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("fly_zombi"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("fly_zombi"), CurrentPos, Quaternion.identity);
             }
             else if (R1 == 3)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(19f, 21f), 1f, Random.Range(25f, 28f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("fly_zombi"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("fly_zombi"), CurrentPos, Quaternion.identity);
             }
             else
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(-17f, -20f), 1f, Random.Range(10f, 13f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("fly_zombi"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("fly_zombi"), CurrentPos, Quaternion.identity);
             }
 
 
@@ -1579,22 +1579,22 @@ public class spawn_zombi : MonoBehaviour
                 // effect on where the flyer appears. It still advances the shared counter the
                 // other spawners read.
                 Vector3 CurrentPos = new Vector3(Random.Range(-37f, 75f), 27f, Random.Range(100f, 114f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("fly1"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("fly1"), CurrentPos, Quaternion.identity);
             }
             else if (R1 == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(-37f, 75f), 27f, Random.Range(100f, 114f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("fly1"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("fly1"), CurrentPos, Quaternion.identity);
             }
             else if (R1 == 3)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(-37f, 75f), 27f, Random.Range(100f, 114f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("fly1"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("fly1"), CurrentPos, Quaternion.identity);
             }
             else
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(-37f, 75f), 27f, Random.Range(100f, 114f));
-                GameObject zombi = (GameObject)Instantiate(Resources.Load("fly1"), CurrentPos, Quaternion.identity);
+                Instantiate(Resources.Load("fly1"), CurrentPos, Quaternion.identity);
             }
 
 
