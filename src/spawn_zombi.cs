@@ -12,7 +12,7 @@ public class spawn_zombi : MonoBehaviour
     /// <summary>
     /// This holds the level index read in Start. It is only used in the switch.
     /// </summary>
-    private int i;
+    private int level;
     private float DelayOfGirl = 10f;
     private float DelayOfBoy = 10f;
     private float DelayOffat = 10f;
@@ -38,7 +38,7 @@ public class spawn_zombi : MonoBehaviour
     /// This is the rotating spawn-area index shared by all spawners. It starts at 0, so the first
     /// spawn of a run goes to area 1.
     /// </summary>
-    private int R1;
+    private int spawn_area;
     private void Start()
     {
 
@@ -70,11 +70,11 @@ public class spawn_zombi : MonoBehaviour
 
         // The slider is looked up by the object name "Slider". This must match the scene's object
         // name exactly.
-        GameObject total_enimey = GameObject.Find("Slider");
-        Slider Mytotal_enimey = total_enimey.GetComponent<Slider>();
-        // The enemy-remaining slider is reset to full at each start, including the restarts made
+        GameObject slider = GameObject.Find("Slider");
+        Slider health = slider.GetComponent<Slider>();
+        // The health slider is reset to full at each start, including the restarts made
         // by next().
-        Mytotal_enimey.value = 1;
+        health.value = 1;
 
 
         // This flag is cleared on each level start, before any spawner runs.
@@ -84,12 +84,12 @@ public class spawn_zombi : MonoBehaviour
         LevelScript.CurrentKill = 0;
         // The level index comes from PlayerPrefs, so the level to play must be saved before this
         // component starts.
-        i = PlayerPrefs.GetInt("Level");
+        level = PlayerPrefs.GetInt("Level");
 
         // Each case starts that level's spawners before writing Kill_Target. The Boss coroutine
         // reads Kill_Target only after a 2 second wait, so this order is enough. A level outside 1
         // to 15 starts no spawners and keeps the previous Kill_Target.
-        switch (i)
+        switch (level)
         {
             case 1:
                 Level1();
@@ -1216,25 +1216,25 @@ public class spawn_zombi : MonoBehaviour
             // delay after the level starts, not immediately.
             yield return new WaitForSeconds(DelayOffat);
             Generate_fat_Count += 1;
-            // R1 is shared by every spawner coroutine, so the spawn point follows whichever
+            // spawn_area is shared by every spawner coroutine, so the spawn point follows whichever
             // spawner ran last, not this enemy type's own previous spawn. Map 1 ground spawners
             // wrap at 3, but the map 1 flyer wraps at 4. A value of 4 left by the flyer is
             // therefore pushed past 3 here and reset to 1.
-            R1 = R1 + 1;
-            if (R1 > 3)
+            spawn_area = spawn_area + 1;
+            if (spawn_area > 3)
             {
-                R1 = 1;
+                spawn_area = 1;
             }
-            if (R1 == 1)
+            if (spawn_area == 1)
             {
                 // All map 1 ground enemies spawn at the same height, -34.62. Only x and z are
-                // randomised, inside one of three rectangular areas chosen by R1.
+                // randomised, inside one of three rectangular areas chosen by spawn_area.
                 Vector3 CurrentPos = new Vector3(Random.Range(18f, -18f), -34.62f, Random.Range(33f, -33f));
                 // Resources.Load is called on every spawn. The prefab must sit under a Resources
                 // folder with exactly this name, or Instantiate gets nothing to clone.
                 Instantiate(Resources.Load("fat_man"), CurrentPos, Quaternion.identity);
             }
-            else if (R1 == 2)
+            else if (spawn_area == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(-65f, -100f), -34.62f, Random.Range(-78f, -40f));
                 Instantiate(Resources.Load("fat_man"), CurrentPos, Quaternion.identity);
@@ -1267,17 +1267,17 @@ public class spawn_zombi : MonoBehaviour
 
             yield return new WaitForSeconds(DelayOfBoy);
             Generate_Boy_Count += 1;
-            R1 = R1 + 1;
-            if (R1 > 3)
+            spawn_area = spawn_area + 1;
+            if (spawn_area > 3)
             {
-                R1 = 1;
+                spawn_area = 1;
             }
-            if (R1 == 1)
+            if (spawn_area == 1)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(18f, -18f), -34.62f, Random.Range(33f, -33f));
                 Instantiate(Resources.Load("boy_zombie_walk"), CurrentPos, Quaternion.identity);
             }
-            else if (R1 == 2)
+            else if (spawn_area == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(-65f, -100f), -34.62f, Random.Range(-78f, -40f));
                 Instantiate(Resources.Load("boy_zombie_walk"), CurrentPos, Quaternion.identity);
@@ -1307,17 +1307,17 @@ public class spawn_zombi : MonoBehaviour
 
             yield return new WaitForSeconds(DelayOfGirl);
             Generate_Girl_Count += 1;
-            R1 = R1 + 1;
-            if (R1 > 3)
+            spawn_area = spawn_area + 1;
+            if (spawn_area > 3)
             {
-                R1 = 1;
+                spawn_area = 1;
             }
-            if (R1 == 1)
+            if (spawn_area == 1)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(18f, -18f), -34.62f, Random.Range(33f, -33f));
                 Instantiate(Resources.Load("Female_zombie_walk"), CurrentPos, Quaternion.identity);
             }
-            else if (R1 == 2)
+            else if (spawn_area == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(-65f, -100f), -34.62f, Random.Range(-78f, -40f));
                 Instantiate(Resources.Load("Female_zombie_walk"), CurrentPos, Quaternion.identity);
@@ -1345,14 +1345,14 @@ public class spawn_zombi : MonoBehaviour
 
             yield return new WaitForSeconds(DelayOfGirl);
             Generate_Girl_Count += 1;
-            R1 = R1 + 1;
-            // Map 2 spawners cycle R1 through four spawn areas, one more than map 1. This uses the
-            // same shared counter as the other spawners.
-            if (R1 > 4)
+            spawn_area = spawn_area + 1;
+            // Map 2 spawners cycle spawn_area through four areas, one more than map 1. This uses
+            // the same shared counter as the other spawners.
+            if (spawn_area > 4)
             {
-                R1 = 1;
+                spawn_area = 1;
             }
-            if (R1 == 1)
+            if (spawn_area == 1)
             {
                 // Map 2 ground enemies share the height -5.2 and one of four areas. Changing an
                 // area here also means changing it in the boy and fat spawners, which repeat the
@@ -1360,12 +1360,12 @@ public class spawn_zombi : MonoBehaviour
                 Vector3 CurrentPos = new Vector3(Random.Range(3f, 6f), -5.2f, Random.Range(-5f, -9f));
                 Instantiate(Resources.Load("map_2_girl"), CurrentPos, Quaternion.identity);
             }
-            else if (R1 == 2)
+            else if (spawn_area == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(2f, -1f), -5.2f, Random.Range(3.5f, 7));
                 Instantiate(Resources.Load("map_2_girl"), CurrentPos, Quaternion.identity);
             }
-            else if (R1 == 3)
+            else if (spawn_area == 3)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(15f, 17f), -5.2f, Random.Range(5, 6.2f));
                 Instantiate(Resources.Load("map_2_girl"), CurrentPos, Quaternion.identity);
@@ -1396,22 +1396,22 @@ public class spawn_zombi : MonoBehaviour
 
             yield return new WaitForSeconds(DelayOfBoy);
             Generate_Boy_Count += 1;
-            R1 = R1 + 1;
-            if (R1 > 4)
+            spawn_area = spawn_area + 1;
+            if (spawn_area > 4)
             {
-                R1 = 1;
+                spawn_area = 1;
             }
-            if (R1 == 1)
+            if (spawn_area == 1)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(3f, 6f), -5.2f, Random.Range(-5f, -9f));
                 Instantiate(Resources.Load("map2_boy"), CurrentPos, Quaternion.identity);
             }
-            else if (R1 == 2)
+            else if (spawn_area == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(2f, -1f), -5.2f, Random.Range(3.5f, 7));
                 Instantiate(Resources.Load("map2_boy"), CurrentPos, Quaternion.identity);
             }
-            else if (R1 == 3)
+            else if (spawn_area == 3)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(15f, 17f), -5.2f, Random.Range(5, 6.2f));
                 Instantiate(Resources.Load("map2_boy"), CurrentPos, Quaternion.identity);
@@ -1442,22 +1442,22 @@ public class spawn_zombi : MonoBehaviour
 
             yield return new WaitForSeconds(DelayOffat);
             Generate_fat_Count += 1;
-            R1 = R1 + 1;
-            if (R1 > 4)
+            spawn_area = spawn_area + 1;
+            if (spawn_area > 4)
             {
-                R1 = 1;
+                spawn_area = 1;
             }
-            if (R1 == 1)
+            if (spawn_area == 1)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(3f, 6f), -5.2f, Random.Range(-5f, -9f));
                 Instantiate(Resources.Load("map2_fat"), CurrentPos, Quaternion.identity);
             }
-            else if (R1 == 2)
+            else if (spawn_area == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(2f, -1f), -5.2f, Random.Range(3.5f, 7));
                 Instantiate(Resources.Load("map2_fat"), CurrentPos, Quaternion.identity);
             }
-            else if (R1 == 3)
+            else if (spawn_area == 3)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(15f, 17f), -5.2f, Random.Range(5, 6.2f));
                 Instantiate(Resources.Load("map2_fat"), CurrentPos, Quaternion.identity);
@@ -1506,7 +1506,8 @@ public class spawn_zombi : MonoBehaviour
     }
 
     /// <summary>
-    /// The map 2 flyer uses its own counter and delay but shares R1 with the ground spawners.
+    /// The map 2 flyer uses its own counter and delay but shares spawn_area with the ground
+    /// spawners.
     /// </summary>
     IEnumerator flying_zombi_map_2()
     {
@@ -1515,26 +1516,26 @@ public class spawn_zombi : MonoBehaviour
         {
             yield return new WaitForSeconds(DelayOffly);
             Generate_fly_Count += 1;
-            R1 = R1 + 1;
-            if (R1 > 4)
+            spawn_area = spawn_area + 1;
+            if (spawn_area > 4)
             {
-                R1 = 1;
+                spawn_area = 1;
 
 
             }
-            if (R1 == 1)
+            if (spawn_area == 1)
             {
                 // Map 2 flyers spawn at height 1 in four areas of their own, separate from the
                 // ground spawn areas.
                 Vector3 CurrentPos = new Vector3(Random.Range(-6f, -8f), 1f, Random.Range(15f, 19f));
                 Instantiate(Resources.Load("fly_zombi"), CurrentPos, Quaternion.identity);
             }
-            else if (R1 == 2)
+            else if (spawn_area == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(24f, 26f), 1f, Random.Range(25f, 28f));
                 Instantiate(Resources.Load("fly_zombi"), CurrentPos, Quaternion.identity);
             }
-            else if (R1 == 3)
+            else if (spawn_area == 3)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(19f, 21f), 1f, Random.Range(25f, 28f));
                 Instantiate(Resources.Load("fly_zombi"), CurrentPos, Quaternion.identity);
@@ -1566,27 +1567,27 @@ public class spawn_zombi : MonoBehaviour
         {
             yield return new WaitForSeconds(DelayOffly);
             Generate_fly_Count += 1;
-            R1 = R1 + 1;
-            if (R1 > 4)
+            spawn_area = spawn_area + 1;
+            if (spawn_area > 4)
             {
-                R1 = 1;
+                spawn_area = 1;
 
 
             }
-            if (R1 == 1)
+            if (spawn_area == 1)
             {
-                // On map 1 all four R1 branches use the same area, so the R1 rotation has no
+                // On map 1 all four spawn_area branches use the same area, so the rotation has no
                 // effect on where the flyer appears. It still advances the shared counter the
                 // other spawners read.
                 Vector3 CurrentPos = new Vector3(Random.Range(-37f, 75f), 27f, Random.Range(100f, 114f));
                 Instantiate(Resources.Load("fly1"), CurrentPos, Quaternion.identity);
             }
-            else if (R1 == 2)
+            else if (spawn_area == 2)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(-37f, 75f), 27f, Random.Range(100f, 114f));
                 Instantiate(Resources.Load("fly1"), CurrentPos, Quaternion.identity);
             }
-            else if (R1 == 3)
+            else if (spawn_area == 3)
             {
                 Vector3 CurrentPos = new Vector3(Random.Range(-37f, 75f), 27f, Random.Range(100f, 114f));
                 Instantiate(Resources.Load("fly1"), CurrentPos, Quaternion.identity);
