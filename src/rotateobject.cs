@@ -41,7 +41,6 @@ public class rotateobject : MonoBehaviour {
 			//single touch to rotate the camera
 			if (Input.GetTouch(0).phase == TouchPhase.Moved && !myRect.Contains(e.mousePosition) && !myRect1.Contains(e1.mousePosition))
 			{
-				Touch touch = Input.GetTouch(0);
 				Vector2 deltaPosition = Input.GetTouch(0).deltaPosition;
                   	
 				if (maincamera.fieldOfView == 30 || maincamera.fieldOfView==15)
@@ -63,11 +62,6 @@ public class rotateobject : MonoBehaviour {
               		  // zero.
               		  transform.Rotate(-deltaPosition.y * speed1 , deltaPosition.x * speed, 0);
                 
-				float t = transform.rotation.z;
-				    if (t >= 0)
-					{
-						t = 0;
-					}
 				
 			}
 		}
@@ -79,7 +73,6 @@ public class rotateobject : MonoBehaviour {
             {
                 if (Input.GetTouch(1).phase == TouchPhase.Moved)
                 {
-                    Touch touch = Input.GetTouch(1);
                     Vector2 deltaPosition = Input.GetTouch(1).deltaPosition;
                   	
 					if (maincamera.fieldOfView == 30 || maincamera.fieldOfView==15)
@@ -97,11 +90,6 @@ public class rotateobject : MonoBehaviour {
                   
                   		transform.Rotate(-deltaPosition.y * speed1 , deltaPosition.x * speed, 0);
                     
-		  			float t = transform.rotation.z;
-				    if (t >= 0)
-						{
-							t = 0;
-						}
                 }
              }
 		}
