@@ -130,7 +130,6 @@ public class choosegun1 : MonoBehaviour {
 	}
 	public void Back(){
 		button_sound ();
-		GameObject forAds = GameObject.Find ("forAdd");
 		Application.LoadLevel ("splash1");
 	}
 	public void Next(){

@@ -42,11 +42,10 @@ public class level1 : MonoBehaviour {
 		script.button_click ();
 	}
 	/// <summary>
-	/// After a 0.5 second wait it only looks up "forAdd". No other action is taken.
+	/// It only waits 0.5 seconds. No other action is taken.
 	/// </summary>
 	IEnumerator bannerAdd(){
 		yield return new WaitForSeconds (0.5f);
-		GameObject banner = GameObject.Find ("forAdd");
 
 	}
 }
