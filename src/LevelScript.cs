@@ -112,12 +112,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 1);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -127,12 +127,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 2);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -142,12 +142,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 3);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -157,12 +157,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 4);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -172,12 +172,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 5);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -187,12 +187,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 6);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -202,12 +202,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 7);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -217,12 +217,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 8);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -232,12 +232,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 9);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -247,12 +247,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 10);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -262,12 +262,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 11);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -277,12 +277,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 12);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -292,12 +292,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 13);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -307,12 +307,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed", 14);
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -326,12 +326,12 @@ public class LevelScript : MonoBehaviour {
                         // which map 2 does not have.
                         PlayerPrefs.SetInt("map_1_is_completed", 20);
 
-                        int aa = PlayerPrefs.GetInt("Level_completed");
-                        int zz = PlayerPrefs.GetInt("check_lock_status1");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status1");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status1", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status1", unlocked);
                         }
                     }
                     break;
@@ -349,12 +349,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 1);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -364,12 +364,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 2);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -379,12 +379,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 3);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -394,12 +394,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 4);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -409,12 +409,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 5);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -424,12 +424,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 6);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -439,12 +439,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 7);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -454,12 +454,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 8);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -469,12 +469,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 9);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -484,12 +484,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 10);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -499,12 +499,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 11);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -514,12 +514,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 12);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -529,12 +529,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 13);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -544,12 +544,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 14);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
@@ -559,12 +559,12 @@ public class LevelScript : MonoBehaviour {
                     {
                         GameWinn();
                         PlayerPrefs.SetInt("Level_completed_map_2", 15);
-                        int aa = PlayerPrefs.GetInt("Level_completed_map_2");
-                        int zz = PlayerPrefs.GetInt("check_lock_status2");
-                        if (aa > zz)
+                        int completed = PlayerPrefs.GetInt("Level_completed_map_2");
+                        int unlocked = PlayerPrefs.GetInt("check_lock_status2");
+                        if (completed > unlocked)
                         {
-                            zz = aa;
-                            PlayerPrefs.SetInt("check_lock_status2", zz);
+                            unlocked = completed;
+                            PlayerPrefs.SetInt("check_lock_status2", unlocked);
                         }
                     }
                     break;
